@@ -1,0 +1,10 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TreeView_WPF
+{
+    public partial class App : Application
+    {
+    }
+
+}
